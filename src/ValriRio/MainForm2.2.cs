@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Windows.Forms;
+
+namespace ValriRio
+{
+    public partial class MainForm2 : Form
+    {
+        public static void SearchGrid(int number)
+        {
+            for (int row = 0; row < 4; row++)
+            {
+                // Inactive cards are skipped; if all four are inactive, the draw changes nothing.
+                if (!RowFlags[row])
+                {
+                    continue;
+                }
+
+                for (int column = 0; column < 4; column++)
+                {
+                    if (number == Values[row, column])
+                    {
+                        // Every matching cell on the card is cleared, including duplicates.
+                        Marks[row, column] = false;
+                    }
+                }
+
+                MainForm2 form = GetOpenForms().OfType<MainForm2>().FirstOrDefault();
+
+                if (row == 0)
+                {
+                    RefreshButton(form.ApplyButton, Values, Marks, row);
+                }
+
+                if (row == 1)
+                {
+                    RefreshButton(form.SecondButton, Values, Marks, row);
+                }
+
+                if (row == 2)
+                {
+                    RefreshButton(form.FourthButton, Values, Marks, row);
+                }
+
+                if (row == 3)
+                {
+                    RefreshButton(form.ThirdButton, Values, Marks, row);
+                }
+
+                for (int mark = 0; mark < 4; mark++)
+                {
+                    if (cursor > 4 && !Marks[row, mark])
+                    {
+                        cursor = 0;
+                        RowFlags[row] = false;
+                    }
+                }
+
+                // Returning here means only the first active card is searched and refreshed per
+                // draw; later active cards wait for the next number.
+                return;
+            }
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class WindowHelper
+{
+	public static IntPtr[] WindowHandles;
+	public static int HandleCount;
+	[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetWindowText", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
+	private static extern bool SetWindowText(IntPtr p0, string p1);
+	[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "MoveWindow", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
+	public static extern bool MoveWindow(IntPtr p0, int p1, int p2, int p3, int p4, bool p5);
+	public static List<string> CollectWindowTitles(string s)
+	{
+		List<string> v = new List<string>();
+		// WindowHandles must hold at least sixteen entries. Every slot whose title matches is
+		// released, so duplicate titles each lower HandleCount.
+		for (int index = 0; index < 16; index++)
+		{
+			if (StringEquals(GetWindowTitle(WindowHandles[index]), s))
+			{
+				IntPtr handle = WindowHandles[index];
+				string pattern = Compressor.cv<string>(2207661266U);
+				string restoredTitle = ReplaceByRegex(GetWindowTitle(handle), pattern, Compressor.cw<string>(2544790456U));
+				SetWindowText(handle, restoredTitle);
+				// A zero handle marks the slot as free for the shift loop below.
+				WindowHandles[index] = IntPtr.Zero;
+				HandleCount = HandleCount - 1;
+			}
+		}
+		// Stops at 15 so slot + 1 stays inside the sixteen entries.
+		for (int slot = 0; slot < 15; slot++)
+		{
+			if (WindowHandles[slot] == IntPtr.Zero)
+			{
+				WindowHandles[slot] = WindowHandles[slot + 1];
+				WindowHandles[slot + 1] = IntPtr.Zero;
+			}
+		}
+		// Numbers start at 0 in slot order and cover only the first HandleCount slots.
+		for (int number = 0; number < HandleCount; number++)
+		{
+			string suffixPattern = Compressor.ct<string>(2707636463U);
+			string baseTitle = ReplaceByRegex(GetWindowTitle(WindowHandles[number]), suffixPattern, Compressor.cv<string>(1440583121U));
+			SetWindowText(WindowHandles[number], ConcatFourStrings(baseTitle, Compressor.cv<string>(1121899098U), number.ToString(), Compressor.cv<string>(1907959014U)));
+		}
+		for (int position = 0; position < HandleCount; position++)
+		{
+			v.Add(GetWindowTitle(WindowHandles[position]));
+		}
+		return v;
+	}
+	public static void PlaceWindow(IntPtr handle, int width, int height)
+	{
+		IntPtr target = handle;
+		// Origin (0, 0) is the screen's top-left corner; true repaints.
+		MoveWindow(target, 0, 0, width + GetWindowOffset(handle).bta, height + GetWindowOffset(handle).btb, true);
+	}
+}
