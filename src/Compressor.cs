@@ -54,11 +54,11 @@ partial class Compressor
             MatchCoder.Init();
             for (@as = 0; @as < 4; @as++)
             {
-                Channels[(int)@as].Init();
+                Buffers[(int)@as].Init();
             }
             for (@as = 0; @as < 114; @as++)
             {
-                Buffers[(int)@as].Init();
+                Channels[(int)@as].Init();
             }
             LiteralCoder.Init();
             OutputWriter.Init();

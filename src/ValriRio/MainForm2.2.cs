@@ -48,7 +48,7 @@ namespace ValriRio
 
                 for (int mark = 0; mark < 4; mark++)
                 {
-                    if (cursor > 4 && !Marks[row, mark])
+                    if (cursor > 0 && !Marks[row, mark])
                     {
                         cursor = 0;
                         RowFlags[row] = false;

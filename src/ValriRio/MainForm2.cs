@@ -32,10 +32,9 @@ namespace ValriRio
 			        allPressed = false;
 		        }
 	        }
-	        if (!allPressed)
+	        if (allPressed)
 	        {
-		        // Flips only when the key is part of the combination and some used slot is not
-		        // held.
+		        // Flips only when the key is part of the combination and every used slot is held.
 		        return !state;
 	        }
 	        return state;

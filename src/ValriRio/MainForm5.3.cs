@@ -32,6 +32,7 @@ namespace ValriRio
 		internal static void AddControlToCollection(Control.ControlCollection s, Control v) { s.Add(v); }
 		internal static void SetVisibleState(Control s, bool v) { s.Visible = v; }
 		internal static MetroCheckBox CreateCheckBox() { return new MetroCheckBox(); }
+		internal static MetroLabel CreateLabel() { return new MetroLabel(); }
 		internal static void SetCheckBoxTheme(MetroCheckBoxBase s, MetroThemeStyle v) { s.Theme = v; }
 		internal static void SetCheckBoxStyle(MetroCheckBoxBase s, MetroColorStyle v) { s.Style = v; }
 		internal static void SetControlAutoSize(Control s, bool v) { s.AutoSize = v; }

@@ -32,6 +32,15 @@ namespace ValriRio
         public MetroButton[] Buttons;
         public static int Counter;
 
+        /// <summary>
+        /// Gives CheckedStates and Symbols their seven entries: no entry waits, none has a key.
+        /// </summary>
+        static MainForm7()
+        {
+            CheckedStates = new bool[7];
+            Symbols = new char[7];
+        }
+
         public MainForm7()
         {
             // The size 7 must match the loop bounds in the constructor, BuildEntries and

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace ValriRio
 {
-    public partial class MainForm3 : Form
+    public partial class MainForm2 : Form
     {
         /// <summary>
         /// Fills at most one slot per call. The else-if chain takes the first slot whose flag is
@@ -20,9 +20,9 @@ namespace ValriRio
                 Counters[1] = point.Y;
                 // Clearing this flag sends the next press to the following slot.
                 FlagStates[0] = false;
-                Control.ControlCollection controls = GetChildControls(GetOpenForm(GetOpenForms(), Compressor.cs<string>(unchecked((uint)-1740452822))));
+                Control.ControlCollection controls = GetChildControlCollection(FindOpenForm(GetOpenForms(), Compressor.cs<string>(unchecked((uint)-1740452822))));
                 // The cast throws if the control found is not a MetroButton.
-                MetroButton metroButton = (MetroButton)FindControl(controls, Compressor.cu<string>(unchecked((uint)-344066159)));
+                MetroButton metroButton = (MetroButton)FindControlByName(controls, Compressor.cu<string>(unchecked((uint)-344066159)));
                 SetControlText(metroButton, Compressor.cv<string>(unchecked((uint)-118193485)));
             }
             else if (FlagStates[1] && s == 72)
@@ -32,8 +32,8 @@ namespace ValriRio
                 Coordinates[0] = point2.X;
                 Coordinates[1] = point2.Y;
                 FlagStates[1] = false;
-                Control.ControlCollection controls2 = GetChildControls(GetOpenForm(GetOpenForms(), Compressor.ct<string>(700891027u)));
-                MetroButton metroButton2 = (MetroButton)FindControl(controls2, Compressor.cu<string>(unchecked((uint)-613981783)));
+                Control.ControlCollection controls2 = GetChildControlCollection(FindOpenForm(GetOpenForms(), Compressor.ct<string>(700891027u)));
+                MetroButton metroButton2 = (MetroButton)FindControlByName(controls2, Compressor.cu<string>(unchecked((uint)-613981783)));
                 SetControlText(metroButton2, Compressor.cu<string>(1398544053u));
             }
             else if (FlagStates[2] && s == 72)
@@ -43,8 +43,8 @@ namespace ValriRio
                 Lengths[0] = point3.X;
                 Lengths[1] = point3.Y;
                 FlagStates[2] = false;
-                Control.ControlCollection controls3 = GetChildControls(GetOpenForm(GetOpenForms(), Compressor.cu<string>(833854360u)));
-                MetroButton metroButton3 = (MetroButton)FindControl(controls3, Compressor.ct<string>(1015696780u));
+                Control.ControlCollection controls3 = GetChildControlCollection(FindOpenForm(GetOpenForms(), Compressor.cu<string>(833854360u)));
+                MetroButton metroButton3 = (MetroButton)FindControlByName(controls3, Compressor.ct<string>(1015696780u));
                 SetControlText(metroButton3, Compressor.ct<string>(unchecked((uint)-742182652)));
             }
         }
@@ -56,7 +56,7 @@ namespace ValriRio
         {
             GetCursorHandle(GetWaitCursor());
             CursorInfo x = default(CursorInfo);
-            x.FirstValue = GetMarshalSize(GetTypeFromHandle(typeof(CursorInfo).TypeHandle));
+            x.FirstInt = GetMarshalSize(GetTypeFromHandle(typeof(CursorInfo).TypeHandle));
             GetCursorInfo(out x);
             return x.Handle.ToString();
         }

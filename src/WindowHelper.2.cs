@@ -1,0 +1,56 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Text.RegularExpressions;
+
+internal partial class WindowHelper
+{
+	[DllImport("user32.dll", EntryPoint = "GetWindowText", CharSet = CharSet.Auto)]
+	private static extern int GetWindowText(IntPtr p0, StringBuilder p1, int p2);
+	[DllImport("user32.dll", EntryPoint = "GetWindowRect")]
+	private static extern bool GetWindowRect(IntPtr p0, out WindowRect p1);
+	[DllImport("user32.dll", EntryPoint = "GetClientRect")]
+	private static extern bool GetClientRect(IntPtr p0, out WindowRect p1);
+	private struct WindowRect
+	{
+		public int Left;
+		public int Top;
+		public int Right;
+		public int Bottom;
+	}
+	/// <summary>
+	/// How much wider (bta) and taller (btb) the window is than its client area.
+	/// </summary>
+	internal struct WindowOffset
+	{
+		public int bta;
+		public int btb;
+	}
+	internal static string GetWindowTitle(IntPtr s)
+	{
+		StringBuilder v = new StringBuilder(256);
+		GetWindowText(s, v, v.Capacity);
+		return v.ToString();
+	}
+	internal static bool StringEquals(string s, string v)
+	{
+		return s == v;
+	}
+	internal static string ReplaceByRegex(string s, string v, string a)
+	{
+		return Regex.Replace(s, v, a);
+	}
+	internal static string ConcatFourStrings(string s, string v, string a, string b)
+	{
+		return s + v + a + b;
+	}
+	internal static WindowOffset GetWindowOffset(IntPtr s)
+	{
+		GetWindowRect(s, out WindowRect window);
+		GetClientRect(s, out WindowRect client);
+		WindowOffset v;
+		v.bta = (window.Right - window.Left) - (client.Right - client.Left);
+		v.btb = (window.Bottom - window.Top) - (client.Bottom - client.Top);
+		return v;
+	}
+}

@@ -1,0 +1,87 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ValriRio.Tests
+{
+    /// <summary>
+    /// Keys pressed for real on the X server reach the forms through MainForm's key input.
+    /// </summary>
+    public class KeyInputTests
+    {
+        [Fact]
+        public void KeyReachesMainForm7()
+        {
+            using (var main = new MainForm())
+            using (var form = new MainForm7())
+            {
+                main.Show();
+                form.Show();
+                form.Buttons[0].PerformClick();
+                Desktop.Key(Desktop.KeyA, true);
+                Desktop.RunUntil(() => form.Buttons[0].Text == "Napisz A");
+                Desktop.Key(Desktop.KeyA, false);
+                Assert.Equal("Napisz A", form.Buttons[0].Text);
+            }
+        }
+
+        [Fact]
+        public void HotkeyButtonRecordsHeldKeysUntilTheFirstRelease()
+        {
+            using (var main = new MainForm())
+            using (var form = new MainForm2())
+            {
+                main.Show();
+                form.Show();
+                form.SecondButton.PerformClick();
+                Assert.True(MainForm2.RowFlags[1]);
+                Desktop.Key(Desktop.ControlKey, true);
+                Desktop.Key(Desktop.KeyA, true);
+                Desktop.RunUntil(() => MainForm2.cursor == 3);
+                int[] row = Enumerable.Range(0, 4).Select(i => MainForm2.Values[1, i]).ToArray();
+                Assert.Equal(new[] { (int)Keys.ControlKey, (int)Keys.A, (int)Keys.LControlKey, -1 }, row);
+                Assert.True(MainForm2.Marks[1, 1]);
+                string shown = form.SecondButton.Text;
+                MainForm2.RefreshButton(form.ThirdButton, MainForm2.Values, MainForm2.Marks, 1);
+                Assert.Equal(form.ThirdButton.Text, shown);
+                Assert.StartsWith("ControlKey", shown);
+
+                Desktop.Key(Desktop.KeyA, false);
+                Desktop.RunUntil(() => !MainForm2.RowFlags[1]);
+                Assert.False(MainForm2.RowFlags[1]);
+                Assert.False(MainForm2.Marks[1, 1]);
+                Assert.True(MainForm2.Marks[1, 0]);
+                Desktop.Key(Desktop.ControlKey, false);
+            }
+        }
+
+        [Fact]
+        public void KeyHStoresThePointerIntoTheNextSlot()
+        {
+            MainForm2.FlagStates = new[] { true, true, true };
+            using (var main = new MainForm())
+            {
+                main.Show();
+                Desktop.MovePointer(123, 45);
+                Desktop.Key(Desktop.KeyH, true);
+                Desktop.RunUntil(() => !MainForm2.FlagStates[0]);
+                Desktop.Key(Desktop.KeyH, false);
+                Assert.Equal(new[] { 123, 45 }, MainForm2.Counters);
+                Assert.True(MainForm2.FlagStates[1]);
+            }
+        }
+
+        [Fact]
+        public void CheckKeyStateFlipsOnlyWhenTheWholeCombinationIsHeld()
+        {
+            int[] hotkey = { (int)Keys.ControlKey, (int)Keys.A, -1, -1 };
+            Desktop.Key(Desktop.ControlKey, true);
+            Desktop.Key(Desktop.KeyA, true);
+            Assert.True(MainForm2.CheckKeyState((int)Keys.A, hotkey, false));
+            Assert.False(MainForm2.CheckKeyState((int)Keys.B, hotkey, false));
+            Desktop.Key(Desktop.KeyA, false);
+            Assert.False(MainForm2.CheckKeyState((int)Keys.ControlKey, hotkey, false));
+            Desktop.Key(Desktop.ControlKey, false);
+        }
+    }
+}
