@@ -132,6 +132,12 @@ namespace ValriRio.Tests
                     Assert.True(ran);
                     Assert.False(message.Visible);
                 }
+                using (var message = new MessageForm("text", "title"))
+                {
+                    message.Show();
+                    message.Controls.OfType<MetroButton>().Single().PerformClick();
+                    Assert.False(message.Visible);
+                }
             }
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -7,8 +8,19 @@ namespace ValriRio.Tests
     /// <summary>
     /// Keys pressed for real on the X server reach the forms through MainForm's key input.
     /// </summary>
-    public class KeyInputTests
+    public class KeyInputTests : IDisposable
     {
+        /// <summary>
+        /// Releases every key a test may still hold, so a failing test does not hold keys down
+        /// for the next.
+        /// </summary>
+        public void Dispose()
+        {
+            Desktop.Key(Desktop.ControlKey, false);
+            Desktop.Key(Desktop.KeyA, false);
+            Desktop.Key(Desktop.KeyH, false);
+        }
+
         [Fact]
         public void KeyReachesMainForm7()
         {
@@ -20,7 +32,6 @@ namespace ValriRio.Tests
                 form.Buttons[0].PerformClick();
                 Desktop.Key(Desktop.KeyA, true);
                 Desktop.RunUntil(() => form.Buttons[0].Text == "Napisz A");
-                Desktop.Key(Desktop.KeyA, false);
                 Assert.Equal("Napisz A", form.Buttons[0].Text);
             }
         }
@@ -51,7 +62,6 @@ namespace ValriRio.Tests
                 Assert.False(MainForm2.RowFlags[1]);
                 Assert.False(MainForm2.Marks[1, 1]);
                 Assert.True(MainForm2.Marks[1, 0]);
-                Desktop.Key(Desktop.ControlKey, false);
             }
         }
 
@@ -65,7 +75,6 @@ namespace ValriRio.Tests
                 Desktop.MovePointer(123, 45);
                 Desktop.Key(Desktop.KeyH, true);
                 Desktop.RunUntil(() => !MainForm2.FlagStates[0]);
-                Desktop.Key(Desktop.KeyH, false);
                 Assert.Equal(new[] { 123, 45 }, MainForm2.Counters);
                 Assert.True(MainForm2.FlagStates[1]);
             }
@@ -81,7 +90,6 @@ namespace ValriRio.Tests
             Assert.False(MainForm2.CheckKeyState((int)Keys.B, hotkey, false));
             Desktop.Key(Desktop.KeyA, false);
             Assert.False(MainForm2.CheckKeyState((int)Keys.ControlKey, hotkey, false));
-            Desktop.Key(Desktop.ControlKey, false);
         }
     }
 }
