@@ -28,13 +28,13 @@ internal partial class WindowHelper
 				HandleCount = HandleCount - 1;
 			}
 		}
-		// Stops at 15 so slot + 1 stays inside the sixteen entries.
+		// Each free slot takes the next live handle after it, so adjacent free slots close too.
 		for (int slot = 0; slot < 15; slot++)
 		{
-			if (WindowHandles[slot] == IntPtr.Zero)
+			for (int next = slot + 1; WindowHandles[slot] == IntPtr.Zero && next < 16; next++)
 			{
-				WindowHandles[slot] = WindowHandles[slot + 1];
-				WindowHandles[slot + 1] = IntPtr.Zero;
+				WindowHandles[slot] = WindowHandles[next];
+				WindowHandles[next] = IntPtr.Zero;
 			}
 		}
 		// Numbers start at 0 in slot order and cover only the first HandleCount slots.

@@ -55,9 +55,8 @@ namespace ValriRio
                     }
                 }
 
-                // Returning here means only the first active card is searched and refreshed per
-                // draw; later active cards wait for the next number.
-                return;
+                // Goes on to the next active card, so each one is searched and refreshed per draw.
+                continue;
             }
         }
     }

@@ -81,7 +81,7 @@ namespace ValriRio
 		}
 
 		/// <summary>
-		/// Stores a pressed key into the first recording row, once per row and at most four keys.
+		/// Stores a pressed key into the recording row, once per row and at most four keys.
 		/// </summary>
 		public static void RecordKey(int key)
 		{
@@ -120,11 +120,12 @@ namespace ValriRio
 		}
 
 		/// <summary>
-		/// Starts recording the button's row anew.
+		/// Starts recording the button's row anew, in place of any row still recording.
 		/// </summary>
 		private void OnHotkeyButtonClick(object s, EventArgs v)
 		{
 			int row = Array.IndexOf(GetHotkeyButtons(), s);
+			Array.Clear(RowFlags, 0, 4);
 			RowFlags[row] = true;
 			cursor = 0;
 			for (int column = 0; column < 4; column++)

@@ -19,6 +19,7 @@ namespace ValriRio.Tests
             Desktop.Key(Desktop.ControlKey, false);
             Desktop.Key(Desktop.KeyA, false);
             Desktop.Key(Desktop.KeyH, false);
+            Array.Clear(MainForm2.RowFlags, 0, 4);
         }
 
         [Fact]
@@ -44,6 +45,7 @@ namespace ValriRio.Tests
             {
                 main.Show();
                 form.Show();
+                form.ApplyButton.PerformClick();
                 form.SecondButton.PerformClick();
                 Assert.True(MainForm2.RowFlags[1]);
                 Desktop.Key(Desktop.ControlKey, true);
@@ -62,6 +64,20 @@ namespace ValriRio.Tests
                 Assert.False(MainForm2.RowFlags[1]);
                 Assert.False(MainForm2.Marks[1, 1]);
                 Assert.True(MainForm2.Marks[1, 0]);
+            }
+        }
+
+        [Fact]
+        public void KeyUpClearsTheKeyOnEveryRecordingRow()
+        {
+            using (var form = new MainForm2())
+            {
+                form.Show();
+                MainForm2.RowFlags[0] = MainForm2.RowFlags[1] = true;
+                MainForm2.Values[0, 0] = MainForm2.Values[1, 1] = (int)Keys.A;
+                MainForm2.Marks[0, 0] = MainForm2.Marks[1, 1] = true;
+                MainForm2.SearchGrid((int)Keys.A);
+                Assert.False(MainForm2.Marks[1, 1]);
             }
         }
 

@@ -8,9 +8,9 @@ namespace ValriRio.Tests
     public class WindowHelperTests
     {
         [Fact]
-        public void CollectWindowTitlesReleasesTheMatchAndRenumbersTheRest()
+        public void CollectWindowTitlesReleasesEveryMatchAndRenumbersTheRest()
         {
-            Form[] forms = { new Form { Text = "one" }, new Form { Text = "two" }, new Form { Text = "three" } };
+            Form[] forms = { new Form { Text = "one" }, new Form { Text = "two" }, new Form { Text = "two" }, new Form { Text = "three" } };
             try
             {
                 foreach (Form form in forms)
@@ -18,15 +18,15 @@ namespace ValriRio.Tests
                     form.Show();
                 }
                 WindowHelper.WindowHandles = new IntPtr[16];
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < 4; i++)
                 {
                     WindowHelper.WindowHandles[i] = forms[i].Handle;
                 }
-                WindowHelper.HandleCount = 3;
+                WindowHelper.HandleCount = 4;
 
                 Assert.Equal(new[] { "one0", "three1" }, WindowHelper.CollectWindowTitles("two"));
                 Assert.Equal(2, WindowHelper.HandleCount);
-                Assert.Equal(new[] { forms[0].Handle, forms[2].Handle, IntPtr.Zero }, WindowHelper.WindowHandles.Take(3));
+                Assert.Equal(new[] { forms[0].Handle, forms[3].Handle, IntPtr.Zero, IntPtr.Zero }, WindowHelper.WindowHandles.Take(4));
             }
             finally
             {
