@@ -4,71 +4,71 @@ internal partial class Compressor {
   internal partial class BlockProcessor {
     internal uint DictSize = 0xFFFFFFFF;
     internal uint MaxDictSize;
-    // Position-state mask, set by InitRange.
-    internal uint Offset;
+    // Position-state mask, set by SetPosBits.
+    internal uint PosStateMask;
     // The window's "solid" flag: false starts each stream with an empty window.
-    internal bool EndMarker = false;
+    internal bool Solid = false;
 
     internal RangeDecoder InputReader = new RangeDecoder();
     internal OutputWindow Window = new OutputWindow();
-    internal LiteralDecoder MatchCoder = new LiteralDecoder();
-    internal LengthDecoder LiteralCoder = new LengthDecoder();
-    internal LengthDecoder OutputWriter = new LengthDecoder();
+    internal LiteralDecoder LiteralCoder = new LiteralDecoder();
+    internal LengthDecoder LengthCoder = new LengthDecoder();
+    internal LengthDecoder RepLengthCoder = new LengthDecoder();
 
-    internal BitModel[] ShortTrees = new BitModel[12 << 4];
-    internal BitModel[] DistTrees = new BitModel[12 << 4];
-    internal BitModel[] LowTrees = new BitModel[12];
-    internal BitModel[] MidTrees = new BitModel[12];
-    internal BitModel[] HighTrees = new BitModel[12];
-    internal BitModel[] AlignTrees = new BitModel[12];
+    internal BitModel[] IsMatchModels = new BitModel[12 << 4];
+    internal BitModel[] IsRep0LongModels = new BitModel[12 << 4];
+    internal BitModel[] IsRepModels = new BitModel[12];
+    internal BitModel[] IsRepG0Models = new BitModel[12];
+    internal BitModel[] IsRepG1Models = new BitModel[12];
+    internal BitModel[] IsRepG2Models = new BitModel[12];
 
     // Position-slot trees, one for each length state.
-    internal Mixer[] Buffers = new Mixer[4];
+    internal Mixer[] PosSlotTrees = new Mixer[4];
     // Bit models for the low bits of distances with slots 4 to 13.
-    internal BitModel[] Channels = new BitModel[114];
+    internal BitModel[] PosModels = new BitModel[114];
     // Align tree for the low 4 bits of large distances.
-    internal Mixer CurrentBuffer = new Mixer(4);
+    internal Mixer AlignTree = new Mixer(4);
 
     internal BlockProcessor() {
       for (int i = 0; i < 4; i++)
-        Buffers[i] = new Mixer(6);
+        PosSlotTrees[i] = new Mixer(6);
     }
 
-    internal static uint et(uint len) {
+    internal static uint GetLenToPosState(uint len) {
       len -= 2;
       return len < 4 ? len : 3;
     }
 
     internal struct StreamState {
-      internal uint gd;
+      internal uint Index;
 
-      internal void ge() {
-        gd = 0;
+      internal void Init() {
+        Index = 0;
       }
 
-      internal void gf() {
-        if (gd < 4)
-          gd = 0;
-        else if (gd < 10)
-          gd -= 3;
+      internal void UpdateChar() {
+        if (Index < 4)
+          Index = 0;
+        else if (Index < 10)
+          Index -= 3;
         else
-          gd -= 6;
+          Index -= 6;
       }
 
-      internal void gg() {
-        gd = gd < 7 ? 7u : 10u;
+      internal void UpdateMatch() {
+        Index = Index < 7 ? 7u : 10u;
       }
 
-      internal void gh() {
-        gd = gd < 7 ? 8u : 11u;
+      internal void UpdateRep() {
+        Index = Index < 7 ? 8u : 11u;
       }
 
-      internal void gi() {
-        gd = gd < 7 ? 9u : 11u;
+      internal void UpdateShortRep() {
+        Index = Index < 7 ? 9u : 11u;
       }
 
-      internal bool gj() {
-        return gd < 7;
+      internal bool IsCharState() {
+        return Index < 7;
       }
     }
 
@@ -83,7 +83,7 @@ internal partial class Compressor {
         Prob = BitModelTotal >> 1;
       }
 
-      internal uint dg(RangeDecoder rd) {
+      internal uint Decode(RangeDecoder rd) {
         uint bound = (rd.Range >> NumBitModelTotalBits) * Prob;
         if (rd.Code < bound) {
           rd.Range = bound;
@@ -114,22 +114,22 @@ internal partial class Compressor {
           Models[i].Init();
       }
 
-      internal uint dk(RangeDecoder rd) {
+      internal uint Decode(RangeDecoder rd) {
         uint m = 1;
         for (int i = NumBitLevels; i > 0; i--)
-          m = (m << 1) + Models[m].dg(rd);
+          m = (m << 1) + Models[m].Decode(rd);
         return m - (1u << NumBitLevels);
       }
 
       // Reverse decode: the first bit read is the lowest.
-      internal uint dl(RangeDecoder rd) {
-        return dm(Models, 0, rd, NumBitLevels);
+      internal uint ReverseDecode(RangeDecoder rd) {
+        return ReverseDecode(Models, 0, rd, NumBitLevels);
       }
 
-      internal static uint dm(BitModel[] models, uint startIndex, RangeDecoder rd, int numBitLevels) {
+      internal static uint ReverseDecode(BitModel[] models, uint startIndex, RangeDecoder rd, int numBitLevels) {
         uint m = 1, symbol = 0;
         for (int i = 0; i < numBitLevels; i++) {
-          uint bit = models[startIndex + m].dg(rd);
+          uint bit = models[startIndex + m].Decode(rd);
           m = (m << 1) + bit;
           symbol |= bit << i;
         }
@@ -170,7 +170,7 @@ internal partial class Compressor {
       }
 
       // Reads bits with a fixed probability of one half.
-      internal uint du(int numTotalBits) {
+      internal uint DecodeDirectBits(int numTotalBits) {
         uint range = Range, code = Code, result = 0;
         for (int i = numTotalBits; i > 0; i--) {
           range >>= 1;
@@ -187,7 +187,7 @@ internal partial class Compressor {
         return result;
       }
 
-      internal void ds() {
+      internal void ReleaseStream() {
         input = null;
       }
     }
@@ -208,7 +208,7 @@ internal partial class Compressor {
       }
 
       internal void Init(Stream stream, bool solid) {
-        fy();
+        ReleaseStream();
         output = stream;
         if (!solid) {
           streamPos = 0;
@@ -216,12 +216,12 @@ internal partial class Compressor {
         }
       }
 
-      internal void fy() {
-        fz();
+      internal void ReleaseStream() {
+        Flush();
         output = null;
       }
 
-      internal void fz() {
+      internal void Flush() {
         uint size = pos - streamPos;
         if (size == 0 || output == null)
           return;
@@ -231,7 +231,7 @@ internal partial class Compressor {
         streamPos = pos;
       }
 
-      internal void ga(uint distance, uint len) {
+      internal void CopyBlock(uint distance, uint len) {
         uint src = pos - distance - 1;
         if (src >= windowSize)
           src += windowSize;
@@ -240,17 +240,17 @@ internal partial class Compressor {
             src = 0;
           buffer[pos++] = buffer[src++];
           if (pos >= windowSize)
-            fz();
+            Flush();
         }
       }
 
-      internal void gb(byte b) {
+      internal void PutByte(byte b) {
         buffer[pos++] = b;
         if (pos >= windowSize)
-          fz();
+          Flush();
       }
 
-      internal byte gc(uint distance) {
+      internal byte GetByte(uint distance) {
         uint src = pos - distance - 1;
         if (src >= windowSize)
           src += windowSize;
@@ -284,27 +284,27 @@ internal partial class Compressor {
         return state * 0x300;
       }
 
-      internal byte fk(RangeDecoder rd, uint pos, byte prevByte) {
+      internal byte DecodeNormal(RangeDecoder rd, uint pos, byte prevByte) {
         uint b = Base(pos, prevByte);
         uint symbol = 1;
         do {
-          symbol = (symbol << 1) | models[b + symbol].dg(rd);
+          symbol = (symbol << 1) | models[b + symbol].Decode(rd);
         } while (symbol < 0x100);
         return (byte)symbol;
       }
 
-      internal byte fl(RangeDecoder rd, uint pos, byte prevByte, byte matchByte) {
+      internal byte DecodeWithMatchByte(RangeDecoder rd, uint pos, byte prevByte, byte matchByte) {
         uint b = Base(pos, prevByte);
         uint symbol = 1;
         do {
           uint matchBit = (uint)(matchByte >> 7) & 1;
           matchByte <<= 1;
-          uint bit = models[b + ((1 + matchBit) << 8) + symbol].dg(rd);
+          uint bit = models[b + ((1 + matchBit) << 8) + symbol].Decode(rd);
           symbol = (symbol << 1) | bit;
           if (matchBit != bit) {
             // Once the byte leaves the match byte, the rest is a plain literal.
             while (symbol < 0x100)
-              symbol = (symbol << 1) | models[b + symbol].dg(rd);
+              symbol = (symbol << 1) | models[b + symbol].Decode(rd);
             break;
           }
         } while (symbol < 0x100);
@@ -340,12 +340,12 @@ internal partial class Compressor {
       }
 
       // Returns the length minus 2: 0-7 low, 8-15 mid, 16-271 high.
-      internal uint fc(RangeDecoder rd, uint posState) {
-        if (choice.dg(rd) == 0)
-          return lowCoder[posState].dk(rd);
-        if (choice2.dg(rd) == 0)
-          return 8 + midCoder[posState].dk(rd);
-        return 16 + highCoder.dk(rd);
+      internal uint Decode(RangeDecoder rd, uint posState) {
+        if (choice.Decode(rd) == 0)
+          return lowCoder[posState].Decode(rd);
+        if (choice2.Decode(rd) == 0)
+          return 8 + midCoder[posState].Decode(rd);
+        return 16 + highCoder.Decode(rd);
       }
     }
   }

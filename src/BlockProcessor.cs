@@ -3,49 +3,49 @@ using System.IO;
 internal partial class Compressor {
   internal partial class BlockProcessor {
     internal void ProcessStreams(Stream inStream, Stream outStream, long inSize, long outSize) {
-      Decode(inStream, outStream);
+      Init(inStream, outStream);
       StreamState state = default(StreamState);
-      state.ge();
+      state.Init();
       uint rep0 = 0, rep1 = 0, rep2 = 0, rep3 = 0;
       ulong nowPos = 0;
       ulong outSize64 = (ulong)outSize;
       // The first byte can only be a literal, since there is no earlier byte to copy.
       if (nowPos < outSize64) {
-        ShortTrees[(int)state.gd << 4].dg(InputReader);
-        state.gf();
-        byte firstByte = MatchCoder.fk(InputReader, 0, 0);
-        Window.gb(firstByte);
+        IsMatchModels[state.Index << 4].Decode(InputReader);
+        state.UpdateChar();
+        byte firstByte = LiteralCoder.DecodeNormal(InputReader, 0, 0);
+        Window.PutByte(firstByte);
         nowPos++;
       }
       while (nowPos < outSize64) {
-        uint posState = (uint)nowPos & Offset;
-        if (ShortTrees[((int)state.gd << 4) + (int)posState].dg(InputReader) == 0) {
-          byte prevByte = Window.gc(0);
+        uint posState = (uint)nowPos & PosStateMask;
+        if (IsMatchModels[(state.Index << 4) + posState].Decode(InputReader) == 0) {
+          byte prevByte = Window.GetByte(0);
           byte b;
-          if (!state.gj())
-            b = MatchCoder.fl(InputReader, (uint)nowPos, prevByte, Window.gc(rep0));
+          if (!state.IsCharState())
+            b = LiteralCoder.DecodeWithMatchByte(InputReader, (uint)nowPos, prevByte, Window.GetByte(rep0));
           else
-            b = MatchCoder.fk(InputReader, (uint)nowPos, prevByte);
-          Window.gb(b);
-          state.gf();
+            b = LiteralCoder.DecodeNormal(InputReader, (uint)nowPos, prevByte);
+          Window.PutByte(b);
+          state.UpdateChar();
           nowPos++;
         } else {
           uint len;
-          if (LowTrees[(int)state.gd].dg(InputReader) == 1) {
-            if (MidTrees[(int)state.gd].dg(InputReader) == 0) {
-              if (DistTrees[((int)state.gd << 4) + (int)posState].dg(InputReader) == 0) {
-                state.gi();
+          if (IsRepModels[state.Index].Decode(InputReader) == 1) {
+            if (IsRepG0Models[state.Index].Decode(InputReader) == 0) {
+              if (IsRep0LongModels[(state.Index << 4) + posState].Decode(InputReader) == 0) {
+                state.UpdateShortRep();
                 // Copies a single byte from rep0 and skips the length path below.
-                Window.gb(Window.gc(rep0));
+                Window.PutByte(Window.GetByte(rep0));
                 nowPos++;
                 continue;
               }
             } else {
               uint distance;
-              if (HighTrees[(int)state.gd].dg(InputReader) == 0) {
+              if (IsRepG1Models[state.Index].Decode(InputReader) == 0) {
                 distance = rep1;
               } else {
-                if (AlignTrees[(int)state.gd].dg(InputReader) == 0) {
+                if (IsRepG2Models[state.Index].Decode(InputReader) == 0) {
                   distance = rep2;
                 } else {
                   distance = rep3;
@@ -57,27 +57,27 @@ internal partial class Compressor {
               rep1 = rep0;
               rep0 = distance;
             }
-            len = OutputWriter.fc(InputReader, posState) + 2;
-            state.gh();
+            len = RepLengthCoder.Decode(InputReader, posState) + 2;
+            state.UpdateRep();
           } else {
             rep3 = rep2;
             rep2 = rep1;
             rep1 = rep0;
-            len = 2 + LiteralCoder.fc(InputReader, posState);
-            state.gg();
-            uint posSlot = Buffers[(int)et(len)].dk(InputReader);
+            len = 2 + LengthCoder.Decode(InputReader, posState);
+            state.UpdateMatch();
+            uint posSlot = PosSlotTrees[GetLenToPosState(len)].Decode(InputReader);
             if (posSlot >= 4) {
               int numDirectBits = (int)(posSlot >> 1) - 1;
               // For example, posSlot 6 gives 2 direct bits and base 8, and posSlot 7 gives base
               // 12. Slots below 4 are the distance itself.
               rep0 = (2 | (posSlot & 1)) << numDirectBits;
               if (posSlot < 14) {
-                rep0 += Mixer.dm(Channels, rep0 - posSlot - 1, InputReader, numDirectBits);
+                rep0 += Mixer.ReverseDecode(PosModels, rep0 - posSlot - 1, InputReader, numDirectBits);
               } else {
                 // Slots 14 and up read the upper bits directly and the low 4 bits from a separate
                 // tree.
-                rep0 += InputReader.du(numDirectBits - 4) << 4;
-                rep0 += CurrentBuffer.dl(InputReader);
+                rep0 += InputReader.DecodeDirectBits(numDirectBits - 4) << 4;
+                rep0 += AlignTree.ReverseDecode(InputReader);
               }
             } else {
               rep0 = posSlot;
@@ -91,14 +91,14 @@ internal partial class Compressor {
               break;
             throw new InvalidDataException();
           }
-          Window.ga(rep0, len);
+          Window.CopyBlock(rep0, len);
           nowPos += len;
         }
       }
       // Runs both when outSize is reached and after the end marker.
-      Window.fz();
-      Window.fy();
-      InputReader.ds();
+      Window.Flush();
+      Window.ReleaseStream();
+      InputReader.ReleaseStream();
     }
   }
 }

@@ -6,63 +6,62 @@ partial class Compressor
 {
     internal partial class BlockProcessor
     {
-        internal void SetDictSize(uint s)
+        internal void SetDictSize(uint dictionarySize)
         {
             // The window is rebuilt only when the size changes.
-            if (DictSize != s)
+            if (DictSize != dictionarySize)
             {
-                DictSize = s;
+                DictSize = dictionarySize;
                 MaxDictSize = Math.Max(DictSize, 1u);
                 // A window never drops below 4096 bytes; a size of 0 gives MaxDictSize 1 and a
                 // 4096-byte window.
-                uint v = Math.Max(MaxDictSize, 4096u);
-                Window.Create(v);
+                Window.Create(Math.Max(MaxDictSize, 4096u));
             }
         }
-        internal void SetLiteralProperties(int s, int v)
+        internal void SetLiteralProperties(int numPosBits, int numPrevBits)
         {
-            MatchCoder.Create(s, v);
+            LiteralCoder.Create(numPosBits, numPrevBits);
         }
-        internal void InitRange(int s)
+        internal void SetPosBits(int numPosBits)
         {
-            // For s = 2, v is 4 and Offset is 3.
-            uint v = 1u << s;
-            LiteralCoder.Create(v);
-            OutputWriter.Create(v);
-            Offset = v - 1;
+            // For numPosBits = 2, numPosStates is 4 and PosStateMask is 3.
+            uint numPosStates = 1u << numPosBits;
+            LengthCoder.Create(numPosStates);
+            RepLengthCoder.Create(numPosStates);
+            PosStateMask = numPosStates - 1;
         }
-        internal void Decode(Stream s, Stream v)
+        internal void Init(Stream inStream, Stream outStream)
         {
-            uint @as, by, @do;
-            InputReader.Init(s);
-            Window.Init(v, EndMarker);
-            for (@as = 0; @as < 12; @as++)
+            uint state, posState, index;
+            InputReader.Init(inStream);
+            Window.Init(outStream, Solid);
+            for (state = 0; state < 12; state++)
             {
-                for (by = 0; by <= Offset; by++)
+                for (posState = 0; posState <= PosStateMask; posState++)
                 {
-                    // Each outer step owns 16 slots, so s above 4 would overlap rows; @as 2, by 3
-                    // gives 35.
-                    @do = (@as << 4) + by;
-                    ShortTrees[(int)@do].Init();
-                    DistTrees[(int)@do].Init();
+                    // Each state owns 16 slots, so numPosBits above 4 would overlap rows; state 2,
+                    // posState 3 gives 35.
+                    index = (state << 4) + posState;
+                    IsMatchModels[index].Init();
+                    IsRep0LongModels[index].Init();
                 }
-                LowTrees[(int)@as].Init();
-                MidTrees[(int)@as].Init();
-                HighTrees[(int)@as].Init();
-                AlignTrees[(int)@as].Init();
-            }
-            MatchCoder.Init();
-            for (@as = 0; @as < 4; @as++)
-            {
-                Buffers[(int)@as].Init();
-            }
-            for (@as = 0; @as < 114; @as++)
-            {
-                Channels[(int)@as].Init();
+                IsRepModels[state].Init();
+                IsRepG0Models[state].Init();
+                IsRepG1Models[state].Init();
+                IsRepG2Models[state].Init();
             }
             LiteralCoder.Init();
-            OutputWriter.Init();
-            CurrentBuffer.Init();
+            for (index = 0; index < 4; index++)
+            {
+                PosSlotTrees[index].Init();
+            }
+            for (index = 0; index < 114; index++)
+            {
+                PosModels[index].Init();
+            }
+            LengthCoder.Init();
+            RepLengthCoder.Init();
+            AlignTree.Init();
         }
     }
 }

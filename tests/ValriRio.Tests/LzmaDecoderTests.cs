@@ -66,7 +66,7 @@ namespace ValriRio.Tests
             Assert.Equal(-1L, BitConverter.ToInt64(packed, 5));
             var decoder = new Compressor.BlockProcessor();
             decoder.SetLiteralProperties(properties / 9 % 5, properties % 9);
-            decoder.InitRange(properties / 45);
+            decoder.SetPosBits(properties / 45);
             decoder.SetDictSize(dictSize ?? BitConverter.ToUInt32(packed, 1));
             var output = new MemoryStream();
             decoder.ProcessStreams(new MemoryStream(packed, 13, packed.Length - 13), output, -1, -1);
