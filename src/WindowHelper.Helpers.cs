@@ -19,12 +19,12 @@ internal partial class WindowHelper
 		public int Bottom;
 	}
 	/// <summary>
-	/// How much wider (bta) and taller (btb) the window is than its client area.
+	/// How much wider (Width) and taller (Height) the window is than its client area.
 	/// </summary>
 	internal struct WindowOffset
 	{
-		public int bta;
-		public int btb;
+		public int Width;
+		public int Height;
 	}
 	internal static string GetWindowTitle(IntPtr s)
 	{
@@ -49,8 +49,8 @@ internal partial class WindowHelper
 		GetWindowRect(s, out WindowRect window);
 		GetClientRect(s, out WindowRect client);
 		WindowOffset v;
-		v.bta = (window.Right - window.Left) - (client.Right - client.Left);
-		v.btb = (window.Bottom - window.Top) - (client.Bottom - client.Top);
+		v.Width = (window.Right - window.Left) - (client.Right - client.Left);
+		v.Height = (window.Bottom - window.Top) - (client.Bottom - client.Top);
 		return v;
 	}
 }

@@ -54,6 +54,6 @@ internal partial class WindowHelper
 	{
 		IntPtr target = handle;
 		// Origin (0, 0) is the screen's top-left corner; true repaints.
-		MoveWindow(target, 0, 0, width + GetWindowOffset(handle).bta, height + GetWindowOffset(handle).btb, true);
+		MoveWindow(target, 0, 0, width + GetWindowOffset(handle).Width, height + GetWindowOffset(handle).Height, true);
 	}
 }

@@ -54,7 +54,7 @@ namespace ValriRio
                 this.keysDown[key] = down;
                 if (down)
                 {
-                    try { MainForm7.BuildEntries(key); } catch (Exception) { }
+                    try { MainForm7.ApplyKey(key); } catch (Exception) { }
                     try { MainForm2.RecordKey(key); } catch (Exception) { }
                     try { MainForm2.RunStateMachine(key); } catch (Exception) { }
                 }

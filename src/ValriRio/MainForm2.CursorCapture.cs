@@ -12,37 +12,37 @@ namespace ValriRio
         /// </summary>
         public static void RunStateMachine(int s)
         {
-            if (FlagStates[0] && s == 72)
+            if (CapturePending[0] && s == 72)
             {
                 CursorPoint point;
                 GetCursorPos(out point);
-                Counters[0] = point.X;
-                Counters[1] = point.Y;
+                FirstPoint[0] = point.X;
+                FirstPoint[1] = point.Y;
                 // Clearing this flag sends the next press to the following slot.
-                FlagStates[0] = false;
+                CapturePending[0] = false;
                 Control.ControlCollection controls = GetChildControlCollection(FindOpenForm(GetOpenForms(), Compressor.cs<string>(unchecked((uint)-1740452822))));
                 // The cast throws if the control found is not a MetroButton.
                 MetroButton metroButton = (MetroButton)FindControlByName(controls, Compressor.cu<string>(unchecked((uint)-344066159)));
                 SetControlText(metroButton, Compressor.cv<string>(unchecked((uint)-118193485)));
             }
-            else if (FlagStates[1] && s == 72)
+            else if (CapturePending[1] && s == 72)
             {
                 CursorPoint point2;
                 GetCursorPos(out point2);
-                Coordinates[0] = point2.X;
-                Coordinates[1] = point2.Y;
-                FlagStates[1] = false;
+                SecondPoint[0] = point2.X;
+                SecondPoint[1] = point2.Y;
+                CapturePending[1] = false;
                 Control.ControlCollection controls2 = GetChildControlCollection(FindOpenForm(GetOpenForms(), Compressor.ct<string>(700891027u)));
                 MetroButton metroButton2 = (MetroButton)FindControlByName(controls2, Compressor.cu<string>(unchecked((uint)-613981783)));
                 SetControlText(metroButton2, Compressor.cu<string>(1398544053u));
             }
-            else if (FlagStates[2] && s == 72)
+            else if (CapturePending[2] && s == 72)
             {
                 CursorPoint point3;
                 GetCursorPos(out point3);
-                Lengths[0] = point3.X;
-                Lengths[1] = point3.Y;
-                FlagStates[2] = false;
+                ThirdPoint[0] = point3.X;
+                ThirdPoint[1] = point3.Y;
+                CapturePending[2] = false;
                 Control.ControlCollection controls3 = GetChildControlCollection(FindOpenForm(GetOpenForms(), Compressor.cu<string>(833854360u)));
                 MetroButton metroButton3 = (MetroButton)FindControlByName(controls3, Compressor.ct<string>(1015696780u));
                 SetControlText(metroButton3, Compressor.ct<string>(unchecked((uint)-742182652)));
@@ -56,7 +56,7 @@ namespace ValriRio
         {
             GetCursorHandle(GetWaitCursor());
             CursorInfo x = default(CursorInfo);
-            x.FirstInt = GetMarshalSize(GetTypeFromHandle(typeof(CursorInfo).TypeHandle));
+            x.Size = GetMarshalSize(GetTypeFromHandle(typeof(CursorInfo).TypeHandle));
             GetCursorInfo(out x);
             return x.Handle.ToString();
         }

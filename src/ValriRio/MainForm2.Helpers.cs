@@ -512,18 +512,18 @@ namespace ValriRio
 		/// <summary>
 		/// Sequential layout keeps the fields in declared order for native marshaling, so do not
 		/// reorder or insert fields. Handle is 4 or 8 bytes depending on process bitness, which
-		/// moves Descriptor's offset and changes the total size.
+		/// moves Position's offset and changes the total size.
 		/// </summary>
 		[StructLayout(LayoutKind.Sequential)]
 		private struct CursorInfo
 		{
-			public int FirstInt;
+			public int Size;
 
-			public int SecondInt;
+			public int Flags;
 
 			public IntPtr Handle;
 
-			public CursorPoint Descriptor;
+			public CursorPoint Position;
 		}
 	}
 }

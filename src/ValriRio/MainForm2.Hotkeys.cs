@@ -12,18 +12,18 @@ namespace ValriRio
 		/// <summary>
 		/// One flag per capture slot; repeated presses fill slots 0, 1 and 2 in order.
 		/// </summary>
-		public static bool[] FlagStates = { true, true, true };
-		public static int[] Counters = new int[2];
-		public static int[] Coordinates = new int[2];
-		public static int[] Lengths = new int[2];
+		public static bool[] CapturePending = { true, true, true };
+		public static int[] FirstPoint = new int[2];
+		public static int[] SecondPoint = new int[2];
+		public static int[] ThirdPoint = new int[2];
 		/// <summary>
-		/// True while a hotkey row records; Values holds its keys (-1 marks an empty slot) and
-		/// Marks the keys still held. cursor is the next slot of the recording row.
+		/// True while a hotkey row records; RowKeys holds its keys (-1 marks an empty slot) and
+		/// HeldKeys the keys still held. NextSlot is the next slot of the recording row.
 		/// </summary>
-		public static bool[] RowFlags = new bool[4];
-		public static int[,] Values = { { -1, -1, -1, -1 }, { -1, -1, -1, -1 }, { -1, -1, -1, -1 }, { -1, -1, -1, -1 } };
-		public static bool[,] Marks = new bool[4, 4];
-		public static int cursor;
+		public static bool[] Recording = new bool[4];
+		public static int[,] RowKeys = { { -1, -1, -1, -1 }, { -1, -1, -1, -1 }, { -1, -1, -1, -1 }, { -1, -1, -1, -1 } };
+		public static bool[,] HeldKeys = new bool[4, 4];
+		public static int NextSlot;
 		public static bool IsBusy;
 		public static bool ColumnDone;
 		public static bool IsEnabled;
@@ -59,7 +59,7 @@ namespace ValriRio
 			InitializeComponent();
 			for (int row = 0; row < 4; row++)
 			{
-				RefreshButton(GetHotkeyButtons()[row], Values, Marks, row);
+				RefreshButton(GetHotkeyButtons()[row], RowKeys, HeldKeys, row);
 			}
 		}
 
@@ -75,7 +75,7 @@ namespace ValriRio
 		/// <summary>
 		/// True when the current cursor is the wait cursor.
 		/// </summary>
-		public static bool TryMatchPattern()
+		public static bool IsWaitCursor()
 		{
 			return TextEquals(ReadCursorHandle(), ObjectToString(GetCursorHandle(GetWaitCursor())));
 		}
@@ -87,25 +87,25 @@ namespace ValriRio
 		{
 			for (int row = 0; row < 4; row++)
 			{
-				if (!RowFlags[row])
+				if (!Recording[row])
 				{
 					continue;
 				}
 				bool held = false;
 				for (int column = 0; column < 4; column++)
 				{
-					if (Values[row, column] == key)
+					if (RowKeys[row, column] == key)
 					{
 						held = true;
 					}
 				}
-				if (!held && cursor < 4)
+				if (!held && NextSlot < 4)
 				{
-					Values[row, cursor] = key;
-					Marks[row, cursor] = true;
-					cursor++;
+					RowKeys[row, NextSlot] = key;
+					HeldKeys[row, NextSlot] = true;
+					NextSlot++;
 					MainForm2 form = GetOpenForms().OfType<MainForm2>().FirstOrDefault();
-					RefreshButton(form.GetHotkeyButtons()[row], Values, Marks, row);
+					RefreshButton(form.GetHotkeyButtons()[row], RowKeys, HeldKeys, row);
 				}
 				return;
 			}
@@ -125,15 +125,15 @@ namespace ValriRio
 		private void OnHotkeyButtonClick(object s, EventArgs v)
 		{
 			int row = Array.IndexOf(GetHotkeyButtons(), s);
-			Array.Clear(RowFlags, 0, 4);
-			RowFlags[row] = true;
-			cursor = 0;
+			Array.Clear(Recording, 0, 4);
+			Recording[row] = true;
+			NextSlot = 0;
 			for (int column = 0; column < 4; column++)
 			{
-				Values[row, column] = -1;
-				Marks[row, column] = false;
+				RowKeys[row, column] = -1;
+				HeldKeys[row, column] = false;
 			}
-			RefreshButton((MetroButton)s, Values, Marks, row);
+			RefreshButton((MetroButton)s, RowKeys, HeldKeys, row);
 		}
 
 		private void InitializeComponent()

@@ -10,17 +10,17 @@ namespace ValriRio
             for (int row = 0; row < 4; row++)
             {
                 // Inactive cards are skipped; if all four are inactive, the draw changes nothing.
-                if (!RowFlags[row])
+                if (!Recording[row])
                 {
                     continue;
                 }
 
                 for (int column = 0; column < 4; column++)
                 {
-                    if (number == Values[row, column])
+                    if (number == RowKeys[row, column])
                     {
                         // Every matching cell on the card is cleared, including duplicates.
-                        Marks[row, column] = false;
+                        HeldKeys[row, column] = false;
                     }
                 }
 
@@ -28,30 +28,30 @@ namespace ValriRio
 
                 if (row == 0)
                 {
-                    RefreshButton(form.ApplyButton, Values, Marks, row);
+                    RefreshButton(form.ApplyButton, RowKeys, HeldKeys, row);
                 }
 
                 if (row == 1)
                 {
-                    RefreshButton(form.SecondButton, Values, Marks, row);
+                    RefreshButton(form.SecondButton, RowKeys, HeldKeys, row);
                 }
 
                 if (row == 2)
                 {
-                    RefreshButton(form.FourthButton, Values, Marks, row);
+                    RefreshButton(form.FourthButton, RowKeys, HeldKeys, row);
                 }
 
                 if (row == 3)
                 {
-                    RefreshButton(form.ThirdButton, Values, Marks, row);
+                    RefreshButton(form.ThirdButton, RowKeys, HeldKeys, row);
                 }
 
                 for (int mark = 0; mark < 4; mark++)
                 {
-                    if (cursor > 0 && !Marks[row, mark])
+                    if (NextSlot > 0 && !HeldKeys[row, mark])
                     {
-                        cursor = 0;
-                        RowFlags[row] = false;
+                        NextSlot = 0;
+                        Recording[row] = false;
                     }
                 }
 

@@ -9,15 +9,15 @@ namespace ValriRio
 {
     /// <summary>
     /// Settings form with seven hotkey entries. Entry i owns Labels[i], Buttons[i],
-    /// CheckedStates[i] and Symbols[i], so all four must keep the same length of seven.
+    /// WaitingForKey[i] and Symbols[i], so all four must keep the same length of seven.
     /// </summary>
     public class MainForm7 : Form
     {
         /// <summary>
-        /// True while entry i waits for a key. OnKeyButtonClick sets it and BuildEntries clears it.
+        /// True while entry i waits for a key. OnKeyButtonClick sets it and ApplyKey clears it.
         /// It is static and shared by every instance of this form.
         /// </summary>
-        public static bool[] CheckedStates;
+        public static bool[] WaitingForKey;
         /// <summary>
         /// Hotkey character per entry, where (char)0 means no key. It is read in the constructor,
         /// so it must hold seven elements before the form is built.
@@ -33,17 +33,17 @@ namespace ValriRio
         public static int Counter;
 
         /// <summary>
-        /// Gives CheckedStates and Symbols their seven entries: no entry waits, none has a key.
+        /// Gives WaitingForKey and Symbols their seven entries: no entry waits, none has a key.
         /// </summary>
         static MainForm7()
         {
-            CheckedStates = new bool[7];
+            WaitingForKey = new bool[7];
             Symbols = new char[7];
         }
 
         public MainForm7()
         {
-            // The size 7 must match the loop bounds in the constructor, BuildEntries and
+            // The size 7 must match the loop bounds in the constructor, ApplyKey and
             // OnKeyButtonClick.
             Labels = new MetroLabel[7];
             Buttons = new MetroButton[7];
@@ -57,7 +57,7 @@ namespace ValriRio
 				label = Labels[i];
 				SetAutoSize(label,true);
 				SetLocation(label,new System.Drawing.Point(13, 69 + i * 29));
-				// BuildEntries finds this label by the name "LabelID" + i, so changing the prefix
+				// ApplyKey finds this label by the name "LabelID" + i, so changing the prefix
 				// breaks that lookup.
 				SetName(label,ConcatStrings("LabelID", i.ToString()));
 				SetSize(label,new System.Drawing.Size(97, 19));
@@ -73,7 +73,7 @@ namespace ValriRio
 
 				button = Buttons[i];
 				SetLocation(button,new System.Drawing.Point(151, 69 + i * 29));
-				// BuildEntries looks this button up by the name "ButtonID" + i.
+				// ApplyKey looks this button up by the name "ButtonID" + i.
 				SetName(button,ConcatStrings("ButtonID", i.ToString()));
 				SetSize(button,new System.Drawing.Size(104, 23));
 				SetButtonStyle(button,MetroFramework.MetroColorStyle.Purple);
@@ -106,11 +106,11 @@ namespace ValriRio
         /// get the same key. The code is cast straight to a char, so 65 becomes 'A'. Escape (27)
         /// clears the entry instead.
         /// </summary>
-        public static void BuildEntries(int key)
+        public static void ApplyKey(int key)
         {
             for (int i = 0; i < 7; i++)
             {
-                if (!CheckedStates[i])
+                if (!WaitingForKey[i])
                     continue;
                 // The form is found by the name "z", which InitializeComponent assigns. If no form
                 // with that name is open, this returns null and the next line throws.
@@ -119,7 +119,7 @@ namespace ValriRio
                 MetroLabel label = (MetroLabel)GetControlByName(GetControlCollection(form), ConcatStrings("LabelID", i.ToString()));
                 // Cleared before either branch, so one key press settles the entry whichever way
                 // it goes.
-                CheckedStates[i] = false;
+                WaitingForKey[i] = false;
                 if (key != 27)
                 {
                     char symbol = (char)key;
@@ -140,7 +140,7 @@ namespace ValriRio
             }
         }
         /// <summary>
-        /// Shows "---" and marks the matching entry as waiting until BuildEntries receives a key.
+        /// Shows "---" and marks the matching entry as waiting until ApplyKey receives a key.
         /// Clicking again while it waits changes nothing.
         /// </summary>
         private void OnKeyButtonClick(object s, EventArgs v)
@@ -151,7 +151,7 @@ namespace ValriRio
                 if (AreEqual(button, Buttons[i]))
                 {
                     SetText(button,"---");
-                    CheckedStates[i] = true;
+                    WaitingForKey[i] = true;
                 }
             }
         }
@@ -193,7 +193,7 @@ namespace ValriRio
         }
         /// <summary>
         /// Layout is suspended while controls are set up and resumed at the end. The form name "z"
-        /// set here is what BuildEntries relies on.
+        /// set here is what ApplyKey relies on.
         /// </summary>
         private void InitializeComponent()
         {

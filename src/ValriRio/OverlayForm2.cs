@@ -119,7 +119,7 @@ namespace ValriRio
                     return;
                 }
 
-                // The && chain short-circuits, so CheckTextBoxValue and TryMatchPattern run only
+                // The && chain short-circuits, so CheckTextBoxValue and IsWaitCursor run only
                 // after every earlier flag is true. The last term makes a pattern match block
                 // readiness only while checkBox2 is checked.
                 bool firstReady = IsChecked(checkBox3)
@@ -130,7 +130,7 @@ namespace ValriRio
                         || MainForm2.CheckTextBoxValue(Compressor.cv<string>(1470747341u))
                         || MainForm2.CheckTextBoxValue(Compressor.dd("")))
                     && IsChecked(checkBox)
-                    && (!MainForm2.TryMatchPattern() || !IsChecked(checkBox2));
+                    && (!MainForm2.IsWaitCursor() || !IsChecked(checkBox2));
                 SetText(firstStatusLabel, firstReady ? Compressor.cu<string>(1081095505u) : Compressor.ct<string>(1040398498u));
 
                 bool secondReady = IsChecked(checkBox4)
@@ -140,7 +140,7 @@ namespace ValriRio
                     && (MainForm2.CheckTextBoxValue(Compressor.ct<string>(2873769702u))
                         || MainForm2.CheckTextBoxValue(Compressor.dd("")))
                     && IsChecked(checkBox)
-                    && (!MainForm2.TryMatchPattern() || !IsChecked(checkBox2));
+                    && (!MainForm2.IsWaitCursor() || !IsChecked(checkBox2));
                 SetText(secondStatusLabel, secondReady ? Compressor.cs<string>(2638545417u) : Compressor.cw<string>(3068588332u));
             }
             catch (Exception)

@@ -47,16 +47,16 @@ namespace ValriRio.Tests
 
                 form.Buttons[2].PerformClick();
                 Assert.Equal("---", form.Buttons[2].Text);
-                MainForm7.BuildEntries(65);
+                MainForm7.ApplyKey(65);
                 Assert.Equal("Napisz A", form.Buttons[2].Text);
                 Assert.Equal('A', MainForm7.Symbols[2]);
                 Assert.Equal(Color.FromArgb(0, 255, 0), form.Labels[2].ForeColor);
                 // A second key goes nowhere: the entry no longer waits.
-                MainForm7.BuildEntries(66);
+                MainForm7.ApplyKey(66);
                 Assert.Equal("Napisz A", form.Buttons[2].Text);
 
                 form.Buttons[2].PerformClick();
-                MainForm7.BuildEntries(27);
+                MainForm7.ApplyKey(27);
                 Assert.Equal((char)0, MainForm7.Symbols[2]);
                 Assert.NotEqual(Color.FromArgb(0, 255, 0), form.Labels[2].ForeColor);
             }

@@ -19,7 +19,7 @@ namespace ValriRio.Tests
             Desktop.Key(Desktop.ControlKey, false);
             Desktop.Key(Desktop.KeyA, false);
             Desktop.Key(Desktop.KeyH, false);
-            Array.Clear(MainForm2.RowFlags, 0, 4);
+            Array.Clear(MainForm2.Recording, 0, 4);
         }
 
         [Fact]
@@ -47,23 +47,23 @@ namespace ValriRio.Tests
                 form.Show();
                 form.ApplyButton.PerformClick();
                 form.SecondButton.PerformClick();
-                Assert.True(MainForm2.RowFlags[1]);
+                Assert.True(MainForm2.Recording[1]);
                 Desktop.Key(Desktop.ControlKey, true);
                 Desktop.Key(Desktop.KeyA, true);
-                Desktop.RunUntil(() => MainForm2.cursor == 3);
-                int[] row = Enumerable.Range(0, 4).Select(i => MainForm2.Values[1, i]).ToArray();
+                Desktop.RunUntil(() => MainForm2.NextSlot == 3);
+                int[] row = Enumerable.Range(0, 4).Select(i => MainForm2.RowKeys[1, i]).ToArray();
                 Assert.Equal(new[] { (int)Keys.ControlKey, (int)Keys.A, (int)Keys.LControlKey, -1 }, row);
-                Assert.True(MainForm2.Marks[1, 1]);
+                Assert.True(MainForm2.HeldKeys[1, 1]);
                 string shown = form.SecondButton.Text;
-                MainForm2.RefreshButton(form.ThirdButton, MainForm2.Values, MainForm2.Marks, 1);
+                MainForm2.RefreshButton(form.ThirdButton, MainForm2.RowKeys, MainForm2.HeldKeys, 1);
                 Assert.Equal(form.ThirdButton.Text, shown);
                 Assert.StartsWith("ControlKey", shown);
 
                 Desktop.Key(Desktop.KeyA, false);
-                Desktop.RunUntil(() => !MainForm2.RowFlags[1]);
-                Assert.False(MainForm2.RowFlags[1]);
-                Assert.False(MainForm2.Marks[1, 1]);
-                Assert.True(MainForm2.Marks[1, 0]);
+                Desktop.RunUntil(() => !MainForm2.Recording[1]);
+                Assert.False(MainForm2.Recording[1]);
+                Assert.False(MainForm2.HeldKeys[1, 1]);
+                Assert.True(MainForm2.HeldKeys[1, 0]);
             }
         }
 
@@ -73,26 +73,26 @@ namespace ValriRio.Tests
             using (var form = new MainForm2())
             {
                 form.Show();
-                MainForm2.RowFlags[0] = MainForm2.RowFlags[1] = true;
-                MainForm2.Values[0, 0] = MainForm2.Values[1, 1] = (int)Keys.A;
-                MainForm2.Marks[0, 0] = MainForm2.Marks[1, 1] = true;
+                MainForm2.Recording[0] = MainForm2.Recording[1] = true;
+                MainForm2.RowKeys[0, 0] = MainForm2.RowKeys[1, 1] = (int)Keys.A;
+                MainForm2.HeldKeys[0, 0] = MainForm2.HeldKeys[1, 1] = true;
                 MainForm2.SearchGrid((int)Keys.A);
-                Assert.False(MainForm2.Marks[1, 1]);
+                Assert.False(MainForm2.HeldKeys[1, 1]);
             }
         }
 
         [Fact]
         public void KeyHStoresThePointerIntoTheNextSlot()
         {
-            MainForm2.FlagStates = new[] { true, true, true };
+            MainForm2.CapturePending = new[] { true, true, true };
             using (var main = new MainForm())
             {
                 main.Show();
                 Desktop.MovePointer(123, 45);
                 Desktop.Key(Desktop.KeyH, true);
-                Desktop.RunUntil(() => !MainForm2.FlagStates[0]);
-                Assert.Equal(new[] { 123, 45 }, MainForm2.Counters);
-                Assert.True(MainForm2.FlagStates[1]);
+                Desktop.RunUntil(() => !MainForm2.CapturePending[0]);
+                Assert.Equal(new[] { 123, 45 }, MainForm2.FirstPoint);
+                Assert.True(MainForm2.CapturePending[1]);
             }
         }
 
