@@ -6,11 +6,11 @@ using System.Text.RegularExpressions;
 internal partial class WindowHelper
 {
 	[DllImport("user32.dll", EntryPoint = "GetWindowText", CharSet = CharSet.Auto)]
-	private static extern int GetWindowText(IntPtr p0, StringBuilder p1, int p2);
+	private static extern int GetWindowText(IntPtr hWnd, StringBuilder text, int maxCount);
 	[DllImport("user32.dll", EntryPoint = "GetWindowRect")]
-	private static extern bool GetWindowRect(IntPtr p0, out WindowRect p1);
+	private static extern bool GetWindowRect(IntPtr hWnd, out WindowRect rect);
 	[DllImport("user32.dll", EntryPoint = "GetClientRect")]
-	private static extern bool GetClientRect(IntPtr p0, out WindowRect p1);
+	private static extern bool GetClientRect(IntPtr hWnd, out WindowRect rect);
 	private struct WindowRect
 	{
 		public int Left;

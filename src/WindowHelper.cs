@@ -6,18 +6,18 @@ internal partial class WindowHelper
 {
 	public static IntPtr[] WindowHandles;
 	public static int HandleCount;
-	[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetWindowText", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
-	private static extern bool SetWindowText(IntPtr p0, string p1);
-	[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "MoveWindow", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
-	public static extern bool MoveWindow(IntPtr p0, int p1, int p2, int p3, int p4, bool p5);
-	public static List<string> CollectWindowTitles(string s)
+	[DllImport("user32.dll", EntryPoint = "SetWindowText", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
+	private static extern bool SetWindowText(IntPtr hWnd, string text);
+	[DllImport("user32.dll", EntryPoint = "MoveWindow", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
+	public static extern bool MoveWindow(IntPtr hWnd, int x, int y, int width, int height, bool repaint);
+	public static List<string> CollectWindowTitles(string title)
 	{
-		List<string> v = new List<string>();
+		List<string> titles = new List<string>();
 		// WindowHandles must hold at least sixteen entries. Every slot whose title matches is
 		// released, so duplicate titles each lower HandleCount.
 		for (int index = 0; index < 16; index++)
 		{
-			if (StringEquals(GetWindowTitle(WindowHandles[index]), s))
+			if (StringEquals(GetWindowTitle(WindowHandles[index]), title))
 			{
 				IntPtr handle = WindowHandles[index];
 				string pattern = Compressor.cv<string>(2207661266U);
@@ -46,14 +46,13 @@ internal partial class WindowHelper
 		}
 		for (int position = 0; position < HandleCount; position++)
 		{
-			v.Add(GetWindowTitle(WindowHandles[position]));
+			titles.Add(GetWindowTitle(WindowHandles[position]));
 		}
-		return v;
+		return titles;
 	}
 	public static void PlaceWindow(IntPtr handle, int width, int height)
 	{
-		IntPtr target = handle;
 		// Origin (0, 0) is the screen's top-left corner; true repaints.
-		MoveWindow(target, 0, 0, width + GetWindowOffset(handle).Width, height + GetWindowOffset(handle).Height, true);
+		MoveWindow(handle, 0, 0, width + GetWindowOffset(handle).Width, height + GetWindowOffset(handle).Height, true);
 	}
 }

@@ -42,7 +42,7 @@ namespace ValriRio
         /// OverlayForm2's timer does, so one failing handler stops neither the others nor the
         /// program.
         /// </summary>
-        private void KeyTimer_Tick(object s, EventArgs v)
+        private void KeyTimer_Tick(object sender, EventArgs e)
         {
             for (int key = 8; key < 255; key++)
             {
@@ -65,13 +65,13 @@ namespace ValriRio
             }
         }
 
-        protected override void Dispose(bool s)
+        protected override void Dispose(bool disposing)
         {
-            if (s && this.components != null)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
-            base.Dispose(s);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
@@ -100,11 +100,11 @@ namespace ValriRio
                 buttons[i].Theme = MetroThemeStyle.Dark;
                 this.Controls.Add(buttons[i]);
             }
-            this.mainForm2Button.Click += (s, v) => new MainForm2().Show();
-            this.mainForm5Button.Click += (s, v) => new MainForm5().Show();
-            this.mainForm7Button.Click += (s, v) => new MainForm7().Show();
-            this.helperFormButton.Click += (s, v) => new HelperForm().Show();
-            this.overlayForm2Button.Click += (s, v) => new OverlayForm2().Show();
+            this.mainForm2Button.Click += (sender, e) => new MainForm2().Show();
+            this.mainForm5Button.Click += (sender, e) => new MainForm5().Show();
+            this.mainForm7Button.Click += (sender, e) => new MainForm7().Show();
+            this.helperFormButton.Click += (sender, e) => new HelperForm().Show();
+            this.overlayForm2Button.Click += (sender, e) => new OverlayForm2().Show();
             // 
             // keyTimer
             // 

@@ -7,12 +7,12 @@ namespace ValriRio
     {
         /// <summary>
         /// Fills at most one slot per call. The else-if chain takes the first slot whose flag is
-        /// still set, so repeated presses fill slots 0, 1 and 2 in order. Any other value of s, or
+        /// still set, so repeated presses fill slots 0, 1 and 2 in order. Any other key, or
         /// all flags already cleared, leaves everything unchanged.
         /// </summary>
-        public static void RunStateMachine(int s)
+        public static void RunStateMachine(int key)
         {
-            if (CapturePending[0] && s == 72)
+            if (CapturePending[0] && key == (int)Keys.H)
             {
                 CursorPoint point;
                 GetCursorPos(out point);
@@ -25,7 +25,7 @@ namespace ValriRio
                 MetroButton metroButton = (MetroButton)FindControlByName(controls, Compressor.cu<string>(unchecked((uint)-344066159)));
                 SetControlText(metroButton, Compressor.cv<string>(unchecked((uint)-118193485)));
             }
-            else if (CapturePending[1] && s == 72)
+            else if (CapturePending[1] && key == (int)Keys.H)
             {
                 CursorPoint point2;
                 GetCursorPos(out point2);
@@ -36,7 +36,7 @@ namespace ValriRio
                 MetroButton metroButton2 = (MetroButton)FindControlByName(controls2, Compressor.cu<string>(unchecked((uint)-613981783)));
                 SetControlText(metroButton2, Compressor.cu<string>(1398544053u));
             }
-            else if (CapturePending[2] && s == 72)
+            else if (CapturePending[2] && key == (int)Keys.H)
             {
                 CursorPoint point3;
                 GetCursorPos(out point3);
@@ -55,10 +55,10 @@ namespace ValriRio
         private static string ReadCursorHandle()
         {
             GetCursorHandle(GetWaitCursor());
-            CursorInfo x = default(CursorInfo);
-            x.Size = GetMarshalSize(GetTypeFromHandle(typeof(CursorInfo).TypeHandle));
-            GetCursorInfo(out x);
-            return x.Handle.ToString();
+            CursorInfo info = default(CursorInfo);
+            info.Size = GetMarshalSize(GetTypeFromHandle(typeof(CursorInfo).TypeHandle));
+            GetCursorInfo(out info);
+            return info.Handle.ToString();
         }
     }
 }

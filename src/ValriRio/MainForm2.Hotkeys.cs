@@ -41,11 +41,11 @@ namespace ValriRio
 		public MetroTextBox ValueTextBox;
 
 		[DllImport("user32.dll")]
-		internal static extern short GetAsyncKeyState(int s);
+		internal static extern short GetAsyncKeyState(int vKey);
 		[DllImport("user32.dll")]
-		private static extern bool GetCursorPos(out CursorPoint s);
+		private static extern bool GetCursorPos(out CursorPoint point);
 		[DllImport("user32.dll")]
-		private static extern bool GetCursorInfo(out CursorInfo s);
+		private static extern bool GetCursorInfo(out CursorInfo info);
 
 		private struct CursorPoint
 		{
@@ -64,12 +64,12 @@ namespace ValriRio
 		}
 
 		/// <summary>
-		/// True when the open MainForm2's text box holds exactly s.
+		/// True when the open MainForm2's text box holds exactly value.
 		/// </summary>
-		public static bool CheckTextBoxValue(string s)
+		public static bool CheckTextBoxValue(string value)
 		{
 			MainForm2 form = GetOpenForms().OfType<MainForm2>().FirstOrDefault();
-			return TextEquals(GetControlText(form.ValueTextBox), s);
+			return TextEquals(GetControlText(form.ValueTextBox), value);
 		}
 
 		/// <summary>
@@ -122,9 +122,9 @@ namespace ValriRio
 		/// <summary>
 		/// Starts recording the button's row anew, in place of any row still recording.
 		/// </summary>
-		private void OnHotkeyButtonClick(object s, EventArgs v)
+		private void OnHotkeyButtonClick(object sender, EventArgs e)
 		{
-			int row = Array.IndexOf(GetHotkeyButtons(), s);
+			int row = Array.IndexOf(GetHotkeyButtons(), sender);
 			Array.Clear(Recording, 0, 4);
 			Recording[row] = true;
 			NextSlot = 0;
@@ -133,7 +133,7 @@ namespace ValriRio
 				RowKeys[row, column] = -1;
 				HeldKeys[row, column] = false;
 			}
-			RefreshButton((MetroButton)s, RowKeys, HeldKeys, row);
+			RefreshButton((MetroButton)sender, RowKeys, HeldKeys, row);
 		}
 
 		private void InitializeComponent()

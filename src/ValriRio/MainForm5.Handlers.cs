@@ -7,7 +7,7 @@ namespace ValriRio
 {
 	public partial class MainForm5 : Form
 	{
-		private void UpdateControlStates(object s, EventArgs v)
+		private void UpdateControlStates(object sender, EventArgs e)
 		{
 			// NameBoxes must hold at least 36 entries.
 			for (int i = 0; i < 36; i++)
@@ -19,7 +19,7 @@ namespace ValriRio
 			SetVisibleState(InputTextBox, IsRadioButtonChecked(FirstRadio));
 		}
 
-		private void UpdateCheckBoxes(object s, EventArgs v)
+		private void UpdateCheckBoxes(object sender, EventArgs e)
 		{
 			for (int row = 0; row < 10; row++)
 			{
@@ -50,7 +50,7 @@ namespace ValriRio
 			SetVisibleState(ResultTextBox, IsRadioButtonChecked(SecondRadio));
 		}
 
-		private void UpdateLabelWeights(object s, EventArgs v)
+		private void UpdateLabelWeights(object sender, EventArgs e)
 		{
 			SetVisibleState(CaptionLabel, IsCheckBoxChecked(AutoToggle));
 			SetVisibleState(DetailLabel, IsCheckBoxChecked(AutoToggle));

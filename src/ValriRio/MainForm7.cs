@@ -143,9 +143,9 @@ namespace ValriRio
         /// Shows "---" and marks the matching entry as waiting until ApplyKey receives a key.
         /// Clicking again while it waits changes nothing.
         /// </summary>
-        private void OnKeyButtonClick(object s, EventArgs v)
+        private void OnKeyButtonClick(object sender, EventArgs e)
         {
-            MetroButton button = (MetroButton)s;
+            MetroButton button = (MetroButton)sender;
             for (int i = 0; i < 7; i++)
             {
                 if (AreEqual(button, Buttons[i]))
@@ -155,17 +155,17 @@ namespace ValriRio
                 }
             }
         }
-        private void OnFormLoad(object s, EventArgs v)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             // Replaces the designer's empty text with a path such as
             // C:\Users\x\ValriRio\autopisacz.txt. This raises OnFolderTextChanged, which turns the
             // status label green.
             SetText(FolderBox, ConcatStrings(GetSpecialFolderPath(Environment.SpecialFolder.UserProfile), "\\ValriRio\\autopisacz.txt"));
         }
-        private void OnFilterTextChanged(object s, EventArgs v)
+        private void OnFilterTextChanged(object sender, EventArgs e)
         {
             // Empty text shows grey (170,170,170) and any other text shows green (0,255,0).
-            if (IsEqualText(GetText((MetroTextBox)s), ""))
+            if (IsEqualText(GetText((MetroTextBox)sender), ""))
             {
                 SetForeColor(filterResultLabel, Color.FromArgb(170, 170, 170));
             }
@@ -174,9 +174,9 @@ namespace ValriRio
                 SetForeColor(filterResultLabel, Color.FromArgb(0, 255, 0));
             }
         }
-        private void OnFolderTextChanged(object s, EventArgs v)
+        private void OnFolderTextChanged(object sender, EventArgs e)
         {
-            if (IsEqualText(GetText((MetroTextBox)s), ""))
+            if (IsEqualText(GetText((MetroTextBox)sender), ""))
             {
                 SetForeColor(folderResultLabel, Color.FromArgb(170, 170, 170));
             }
@@ -185,11 +185,11 @@ namespace ValriRio
                 SetForeColor(folderResultLabel, Color.FromArgb(0, 255, 0));
             }
         }		
-        protected override void Dispose(bool s)
+        protected override void Dispose(bool disposing)
         {
-			if (s && components != null)
+			if (disposing && components != null)
 				DisposeObject(components);
-            base.Dispose(s);
+            base.Dispose(disposing);
         }
         /// <summary>
         /// Layout is suspended while controls are set up and resumed at the end. The form name "z"

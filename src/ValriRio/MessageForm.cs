@@ -22,36 +22,36 @@ namespace ValriRio
 
         public static int ActiveDialogCount;
 
-        public MessageForm(string message, string title, Action v)
+        public MessageForm(string message, string title, Action closeAction)
         {
-            // Requires an open MainForm; otherwise s is null and reading its Location throws.
-            MainForm s = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
+            // Requires an open MainForm; otherwise mainForm is null and reading its Location throws.
+            MainForm mainForm = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
             this.InitializeComponent();
-            Point location = s.Location;
-            int centerX = location.X + s.Width / 2;
-            int centerY = location.Y + s.Height / 2;
+            Point location = mainForm.Location;
+            int centerX = location.X + mainForm.Width / 2;
+            int centerY = location.Y + mainForm.Height / 2;
             // Runs after InitializeComponent so Width and Height are the designer's 453x274; a
             // main window at (100,100) sized 800x600 gives (274,263). StartPosition is Manual, so
             // this location is kept.
             this.Location = new Point(centerX - this.Width / 2, centerY - this.Height / 2);
             this.messageLabel.Text = message;
             this.titleLabel.Text = title;
-            this.closeAction = v;
+            this.closeAction = closeAction;
         }
 
         public MessageForm(string message, string title)
         {
-            MainForm s = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
+            MainForm mainForm = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
             this.InitializeComponent();
-            Point location = s.Location;
-            int centerX = location.X + s.Width / 2;
-            int centerY = location.Y + s.Height / 2;
+            Point location = mainForm.Location;
+            int centerX = location.X + mainForm.Width / 2;
+            int centerY = location.Y + mainForm.Height / 2;
             this.Location = new Point(centerX - this.Width / 2, centerY - this.Height / 2);
             this.messageLabel.Text = message;
             this.titleLabel.Text = title;
         }
 
-        private void OkButton_Click(object s, EventArgs v)
+        private void OkButton_Click(object sender, EventArgs e)
         {
             if (this.closeAction != null)
             {
@@ -61,13 +61,13 @@ namespace ValriRio
             this.Hide();
         }
 
-        protected override void Dispose(bool s)
+        protected override void Dispose(bool disposing)
         {
-            if (s && this.components != null)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
-            base.Dispose(s);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -37,13 +37,13 @@ namespace ValriRio
             InitializeComponent();
         }
 
-        private void TitleLabel_MouseDown(object s, MouseEventArgs v)
+        private void TitleLabel_MouseDown(object sender, MouseEventArgs e)
         {
-            dragStart = GetMouseLocation(v);
+            dragStart = GetMouseLocation(e);
             isDragging = true;
         }
 
-        private void TitleLabel_MouseUp(object s, MouseEventArgs v)
+        private void TitleLabel_MouseUp(object sender, MouseEventArgs e)
         {
             isDragging = false;
         }
@@ -54,12 +54,12 @@ namespace ValriRio
         /// Example: pressed at (10,10), moved to (15,12): delta is (-5,-2), so the form moves right
         /// 5 and down 2.
         /// </summary>
-        private void OverlayForm2_MouseMove(object s, MouseEventArgs v)
+        private void OverlayForm2_MouseMove(object sender, MouseEventArgs e)
         {
             if (isDragging)
             {
-                int deltaX = dragStart.X - GetMouseLocation(v).X;
-                int deltaY = dragStart.Y - GetMouseLocation(v).Y;
+                int deltaX = dragStart.X - GetMouseLocation(e).X;
+                int deltaY = dragStart.Y - GetMouseLocation(e).Y;
                 Point point = GetFormLocation(this);
                 int newX = point.X - deltaX;
                 point = GetFormLocation(this);
@@ -68,13 +68,13 @@ namespace ValriRio
             }
         }
 
-        private void OverlayForm2_MouseDown(object s, MouseEventArgs v)
+        private void OverlayForm2_MouseDown(object sender, MouseEventArgs e)
         {
-            dragStart = GetMouseLocation(v);
+            dragStart = GetMouseLocation(e);
             isDragging = true;
         }
 
-        private void OverlayForm2_MouseUp(object s, MouseEventArgs v)
+        private void OverlayForm2_MouseUp(object sender, MouseEventArgs e)
         {
             isDragging = false;
         }
@@ -85,12 +85,12 @@ namespace ValriRio
         /// label captures the mouse while the button is held, so its press and its moves use the
         /// same origin.
         /// </summary>
-        private void TitleLabel_MouseMove(object s, MouseEventArgs v)
+        private void TitleLabel_MouseMove(object sender, MouseEventArgs e)
         {
             if (isDragging)
             {
-                int deltaX = dragStart.X - GetMouseLocation(v).X;
-                int deltaY = dragStart.Y - GetMouseLocation(v).Y;
+                int deltaX = dragStart.X - GetMouseLocation(e).X;
+                int deltaY = dragStart.Y - GetMouseLocation(e).Y;
                 Point point = GetFormLocation(this);
                 int newX = point.X - deltaX;
                 point = GetFormLocation(this);
@@ -103,7 +103,7 @@ namespace ValriRio
         /// Any exception, including a null mainForm when no MainForm2 is open, is swallowed. Both
         /// labels then keep their last text until a later tick succeeds.
         /// </summary>
-        private void RefreshTimer_Tick(object s, EventArgs v)
+        private void RefreshTimer_Tick(object sender, EventArgs e)
         {
             try
             {
@@ -152,13 +152,13 @@ namespace ValriRio
         /// components owns refreshTimer because the timer was created with that container, so
         /// disposing it also stops the ticks.
         /// </summary>
-        protected override void Dispose(bool s)
+        protected override void Dispose(bool disposing)
         {
-            if (s && components != null)
+            if (disposing && components != null)
             {
                 DisposeItem(components);
             }
-            base.Dispose(s);
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -295,9 +295,9 @@ namespace ValriRio
             s.BackColor = v;
         }
 
-        internal static Font CreateFont(string s, float v, FontStyle @as, GraphicsUnit by, byte @do)
+        internal static Font CreateFont(string familyName, float emSize, FontStyle style, GraphicsUnit unit, byte gdiCharSet)
         {
-            return new Font(s, v, @as, by, @do);
+            return new Font(familyName, emSize, style, unit, gdiCharSet);
         }
 
         internal static void SetFont(Control s, Font v)
