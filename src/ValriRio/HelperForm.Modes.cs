@@ -1,30 +1,22 @@
-#pragma warning disable 1591
-
 namespace ValriRio {
     
     
     public partial class HelperForm : System.Windows.Forms.Form {
         
         private void UpdateControlsForModeOne(object sender, System.EventArgs e) {
-            int index;
-            int column;
-            int row;
-            int checkBoxIndex;
-            int labelIndex;
-            if ((IsRadioChecked(((MetroFramework.Controls.MetroRadioButton)(sender))) == false)) {
+            if (!IsRadioChecked((MetroFramework.Controls.MetroRadioButton)sender)) {
                 return;
             }
-            for (index = 0; (index < 30); index = (index + 1)) {
+            for (int index = 0; index < 30; index++) {
                 SetVisibleFlag(CheckBoxes[index], true);
             }
-            for (column = 1; (column < 3); column = (column + 1)) {
-                for (row = 0; (row < 10); row = (row + 1)) {
-                    checkBoxIndex = ((row * 3) 
-                                + column);
+            for (int column = 1; column < 3; column++) {
+                for (int row = 0; row < 10; row++) {
+                    int checkBoxIndex = row * 3 + column;
                     SetVisibleFlag(CheckBoxes[checkBoxIndex], false);
                 }
             }
-            for (labelIndex = 0; (labelIndex < 10); labelIndex = (labelIndex + 1)) {
+            for (int labelIndex = 0; labelIndex < 10; labelIndex++) {
                 SetVisibleFlag(ValueLabels[labelIndex], true);
             }
             SetVisibleFlag(DetailLabel, true);
@@ -35,15 +27,13 @@ namespace ValriRio {
         }
         
         private void UpdateControlsForModeTwo(object sender, System.EventArgs e) {
-            int index;
-            int labelIndex;
-            if ((IsRadioChecked(((MetroFramework.Controls.MetroRadioButton)(sender))) == false)) {
+            if (!IsRadioChecked((MetroFramework.Controls.MetroRadioButton)sender)) {
                 return;
             }
-            for (index = 0; (index < 30); index = (index + 1)) {
+            for (int index = 0; index < 30; index++) {
                 SetVisibleFlag(CheckBoxes[index], false);
             }
-            for (labelIndex = 0; (labelIndex < 10); labelIndex = (labelIndex + 1)) {
+            for (int labelIndex = 0; labelIndex < 10; labelIndex++) {
                 SetVisibleFlag(ValueLabels[labelIndex], false);
             }
             SetVisibleFlag(DetailLabel, false);
@@ -54,5 +44,3 @@ namespace ValriRio {
         }
     }
 }
-
-#pragma warning restore 1591

@@ -82,24 +82,17 @@ namespace ValriRio
 				// construction.
 				SetText(button,ConcatStrings("Napisz ", char.ToString(Symbols[i])));
 				SetButtonTheme(button,MetroFramework.MetroThemeStyle.Dark);
-				AddClickHandler(Buttons[i],new EventHandler(OnKeyButtonClick));
+				AddClickHandler(Buttons[i], OnKeyButtonClick);
 				AddControl(GetControls(this),Buttons[i]);
 			}
 
-			MetroLabel textLabel = this.Labels[0];
-			SetText(textLabel, "");
-			textLabel = this.Labels[1];
-			SetText(textLabel, "");
-			textLabel = this.Labels[2];
-			SetText(textLabel, "");
-			textLabel = this.Labels[3];
-			SetText(textLabel, "");
-			textLabel = this.Labels[4];
-			SetText(textLabel, "");
-			textLabel = this.Labels[5];
-			SetText(textLabel, "");
-			textLabel = this.Labels[6];
-			SetText(textLabel, "");
+			SetText(Labels[0], "");
+			SetText(Labels[1], "");
+			SetText(Labels[2], "");
+			SetText(Labels[3], "");
+			SetText(Labels[4], "");
+			SetText(Labels[5], "");
+			SetText(Labels[6], "");
 		}
         /// <summary>
         /// Applies one key code to every entry that is waiting. If two entries are waiting, both
@@ -120,7 +113,7 @@ namespace ValriRio
                 // Cleared before either branch, so one key press settles the entry whichever way
                 // it goes.
                 WaitingForKey[i] = false;
-                if (key != 27)
+                if (key != (int)Keys.Escape)
                 {
                     char symbol = (char)key;
                     SetText(button, ConcatStrings("Napisz ", symbol.ToString()));
@@ -209,7 +202,7 @@ namespace ValriRio
             SetTabIndex(FolderBox, 8);
             SetText(FolderBox, "");
             SetControlTheme(FolderBox, MetroFramework.MetroThemeStyle.Dark);
-            AddTextChangedHandler(FolderBox,new EventHandler(OnFolderTextChanged));
+            AddTextChangedHandler(FolderBox, OnFolderTextChanged);
 
             SetLocation(FilterBox, new System.Drawing.Point(151, 9));
             SetName(FilterBox, "FileTextbox");
@@ -217,7 +210,7 @@ namespace ValriRio
             SetTabIndex(FilterBox, 57);
             SetText(FilterBox, "");
             SetControlTheme(FilterBox, MetroFramework.MetroThemeStyle.Dark);
-            AddTextChangedHandler(FilterBox, new EventHandler(OnFilterTextChanged));
+            AddTextChangedHandler(FilterBox, OnFilterTextChanged);
 
             SetAutoSize(filterResultLabel, true);
             SetCustomForeColor(filterResultLabel, true);
@@ -250,7 +243,7 @@ namespace ValriRio
             SetBorderStyle(this, FormBorderStyle.None);
             SetControlName(this, "z");
             SetText(this, Compressor.cu<string>(unchecked((uint)-1117197016)));
-            AddLoadHandler(this,new EventHandler(OnFormLoad));
+            AddLoadHandler(this, OnFormLoad);
             ResumeControlLayout(this, false);
             PerformControlLayout(this);
         }
