@@ -5,11 +5,11 @@ namespace ValriRio
 {
     public partial class MainForm2 : Form
     {
-        public static void SearchGrid(int number)
+        public static void SearchGrid(int key)
         {
             for (int row = 0; row < 4; row++)
             {
-                // Inactive cards are skipped; if all four are inactive, the draw changes nothing.
+                // Rows not recording are skipped; if none records, a release changes nothing.
                 if (!Recording[row])
                 {
                     continue;
@@ -17,9 +17,9 @@ namespace ValriRio
 
                 for (int column = 0; column < 4; column++)
                 {
-                    if (number == RowKeys[row, column])
+                    if (key == RowKeys[row, column])
                     {
-                        // Every matching cell on the card is cleared, including duplicates.
+                        // Every matching cell of the row is cleared, including duplicates.
                         HeldKeys[row, column] = false;
                     }
                 }
@@ -54,9 +54,6 @@ namespace ValriRio
                         Recording[row] = false;
                     }
                 }
-
-                // Goes on to the next active card, so each one is searched and refreshed per draw.
-                continue;
             }
         }
     }

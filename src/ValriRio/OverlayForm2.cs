@@ -108,10 +108,6 @@ namespace ValriRio
             try
             {
                 MainForm2 mainForm = GetOpenForms().OfType<MainForm2>().FirstOrDefault();
-                CheckBox checkBox = mainForm.EnableCheck;
-                CheckBox checkBox2 = mainForm.SoundCheck;
-                CheckBox checkBox3 = mainForm.ConfirmCheck;
-                CheckBox checkBox4 = mainForm.PauseCheck;
                 // With auto-start off, the tick returns before either label is set, so the last
                 // shown text stays.
                 if (!IsChecked(mainForm.AutoStartCheck))
@@ -121,26 +117,26 @@ namespace ValriRio
 
                 // The && chain short-circuits, so CheckTextBoxValue and IsWaitCursor run only
                 // after every earlier flag is true. The last term makes a pattern match block
-                // readiness only while checkBox2 is checked.
-                bool firstReady = IsChecked(checkBox3)
+                // readiness only while SoundCheck is checked.
+                bool firstReady = IsChecked(mainForm.ConfirmCheck)
                     && MainForm2.IsBusy
                     && MainForm2.ColumnDone
                     && MainForm2.IsEnabled
                     && (MainForm2.CheckTextBoxValue(Compressor.cw<string>(3209740502u))
                         || MainForm2.CheckTextBoxValue(Compressor.cv<string>(1470747341u))
                         || MainForm2.CheckTextBoxValue(Compressor.dd("")))
-                    && IsChecked(checkBox)
-                    && (!MainForm2.IsWaitCursor() || !IsChecked(checkBox2));
+                    && IsChecked(mainForm.EnableCheck)
+                    && (!MainForm2.IsWaitCursor() || !IsChecked(mainForm.SoundCheck));
                 SetText(firstStatusLabel, firstReady ? Compressor.cu<string>(1081095505u) : Compressor.ct<string>(1040398498u));
 
-                bool secondReady = IsChecked(checkBox4)
+                bool secondReady = IsChecked(mainForm.PauseCheck)
                     && MainForm2.Enabled
                     && MainForm2.FinalDone
                     && MainForm2.IsEnabled
                     && (MainForm2.CheckTextBoxValue(Compressor.ct<string>(2873769702u))
                         || MainForm2.CheckTextBoxValue(Compressor.dd("")))
-                    && IsChecked(checkBox)
-                    && (!MainForm2.IsWaitCursor() || !IsChecked(checkBox2));
+                    && IsChecked(mainForm.EnableCheck)
+                    && (!MainForm2.IsWaitCursor() || !IsChecked(mainForm.SoundCheck));
                 SetText(secondStatusLabel, secondReady ? Compressor.cs<string>(2638545417u) : Compressor.cw<string>(3068588332u));
             }
             catch (Exception)
