@@ -48,13 +48,10 @@ namespace ValriRio
             Labels = new MetroLabel[7];
             Buttons = new MetroButton[7];
             InitializeComponent();
-            MetroButton button = null;
-            MetroLabel label = null;
-            int i;
-            for (i = 0; i < 7; i++)
+            for (int i = 0; i < 7; i++)
             {
 				Labels[i] = CreateLabel();
-				label = Labels[i];
+				MetroLabel label = Labels[i];
 				SetAutoSize(label,true);
 				SetLocation(label,new System.Drawing.Point(13, 69 + i * 29));
 				// ApplyKey finds this label by the name "LabelID" + i, so changing the prefix
@@ -71,7 +68,7 @@ namespace ValriRio
 				AddControl(GetControls(this), label);
 				Buttons[i] = CreateButton();
 
-				button = Buttons[i];
+				MetroButton button = Buttons[i];
 				SetLocation(button,new System.Drawing.Point(151, 69 + i * 29));
 				// ApplyKey looks this button up by the name "ButtonID" + i.
 				SetName(button,ConcatStrings("ButtonID", i.ToString()));
