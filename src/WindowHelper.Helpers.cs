@@ -26,11 +26,11 @@ internal partial class WindowHelper
 		public int Width;
 		public int Height;
 	}
-	internal static string GetWindowTitle(IntPtr s)
+	internal static string GetWindowTitle(IntPtr handle)
 	{
-		StringBuilder v = new StringBuilder(256);
-		GetWindowText(s, v, v.Capacity);
-		return v.ToString();
+		StringBuilder title = new StringBuilder(256);
+		GetWindowText(handle, title, title.Capacity);
+		return title.ToString();
 	}
 	internal static bool StringEquals(string s, string v)
 	{
@@ -44,13 +44,13 @@ internal partial class WindowHelper
 	{
 		return s + v + a + b;
 	}
-	internal static WindowOffset GetWindowOffset(IntPtr s)
+	internal static WindowOffset GetWindowOffset(IntPtr handle)
 	{
-		GetWindowRect(s, out WindowRect window);
-		GetClientRect(s, out WindowRect client);
-		WindowOffset v;
-		v.Width = (window.Right - window.Left) - (client.Right - client.Left);
-		v.Height = (window.Bottom - window.Top) - (client.Bottom - client.Top);
-		return v;
+		GetWindowRect(handle, out WindowRect window);
+		GetClientRect(handle, out WindowRect client);
+		WindowOffset offset;
+		offset.Width = (window.Right - window.Left) - (client.Right - client.Left);
+		offset.Height = (window.Bottom - window.Top) - (client.Bottom - client.Top);
+		return offset;
 	}
 }
